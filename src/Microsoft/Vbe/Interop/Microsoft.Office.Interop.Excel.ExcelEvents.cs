@@ -1,0 +1,325 @@
+namespace Microsoft.Vbe.Interop {
+    
+    
+    /// <summary>
+    /// Connects managed handlers to a COM event source through its connection point. Each handler
+    /// gets its own sink and cookie.
+    /// </summary>
+    internal sealed class _dispReferencesEvents_EventProvider : _dispReferencesEvents_Event, System.IDisposable {
+        
+        private System.Runtime.InteropServices.UCOMIConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;
+        
+        /// <summary>
+        /// Finds the connection point for the event interface. The GUID bytes name that interface
+        /// and must not change.
+        /// </summary>
+        private void Init() {
+            System.Runtime.InteropServices.UCOMIConnectionPoint tmp;
+            tmp = null;
+            System.Guid g;
+            g = new System.Guid(new byte[] {
+                        24,
+                        225,
+                        2,
+                        0,
+                        0,
+                        0,
+                        0,
+                        0,
+                        192,
+                        0,
+                        0,
+                        0,
+                        0,
+                        0,
+                        0,
+                        70});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+            // A fresh list is started whenever the connection point is set up again.
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        /// <summary>
+        /// Every add and remove locks this instance, so the sink list and connection point change
+        /// together.
+        /// </summary>
+        public void add_ItemRemoved(_dispReferencesEvents_ItemRemovedEventHandler param0) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                // The connection point is created lazily on the first add and again after the last
+                // handler is removed.
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _dispReferencesEvents_SinkHelper tmp;
+                tmp = new _dispReferencesEvents_SinkHelper();
+                int tmp0;
+                tmp0 = 0;
+                // Advise returns the cookie that Unadvise later needs. It is kept on the sink so
+                // the remove method can find it.
+                this.m_ConnectionPoint.Advise(tmp, out tmp0);
+                tmp.m_dwCookie = tmp0;
+                tmp.m_ItemRemovedDelegate = param0;
+                this.m_aEventSinkHelpers.Add(tmp);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Removes the first sink whose delegate equals the handler. Nothing happens if none
+        /// matches.
+        /// </summary>
+        public void remove_ItemRemoved(_dispReferencesEvents_ItemRemovedEventHandler param0) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                int tmp;
+                tmp = this.m_aEventSinkHelpers.Count;
+                int tmp0;
+                tmp0 = 0;
+                // An empty list means nothing to remove.
+                if ((0 < tmp)) {
+                    do  {
+                        _dispReferencesEvents_SinkHelper tmp1;
+                        tmp1 = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
+                        if (((tmp1.m_ItemRemovedDelegate != null) 
+                                    && ((tmp1.m_ItemRemovedDelegate.Equals(param0) ? 1 : 0) != 0))) {
+                            this.m_aEventSinkHelpers.RemoveAt(tmp0);
+                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                            // While other handlers were registered, the connection point stays
+                            // open.
+                            if ((1 < tmp)) {
+                                break;
+                            }
+                            // For the last handler, the connection point is released and cleared,
+                            // so the next add sets it up again.
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
+                        }
+                        tmp0 = (tmp0 + 1);
+                    }
+                    while ((tmp0 < tmp));
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Same pattern as add_ItemRemoved, storing the handler in the ItemAdded slot.
+        /// </summary>
+        public void add_ItemAdded(_dispReferencesEvents_ItemAddedEventHandler param0) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _dispReferencesEvents_SinkHelper tmp;
+                tmp = new _dispReferencesEvents_SinkHelper();
+                int tmp0;
+                tmp0 = 0;
+                this.m_ConnectionPoint.Advise(tmp, out tmp0);
+                tmp.m_dwCookie = tmp0;
+                tmp.m_ItemAddedDelegate = param0;
+                this.m_aEventSinkHelpers.Add(tmp);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Same matching and release rules as remove_ItemRemoved.
+        /// </summary>
+        public void remove_ItemAdded(_dispReferencesEvents_ItemAddedEventHandler param0) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                int tmp;
+                tmp = this.m_aEventSinkHelpers.Count;
+                int tmp0;
+                tmp0 = 0;
+                if ((0 < tmp)) {
+                    do  {
+                        _dispReferencesEvents_SinkHelper tmp1;
+                        tmp1 = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
+                        if (((tmp1.m_ItemAddedDelegate != null) 
+                                    && ((tmp1.m_ItemAddedDelegate.Equals(param0) ? 1 : 0) != 0))) {
+                            this.m_aEventSinkHelpers.RemoveAt(tmp0);
+                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                            if ((1 < tmp)) {
+                                break;
+                            }
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
+                        }
+                        tmp0 = (tmp0 + 1);
+                    }
+                    while ((tmp0 < tmp));
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// The event source object must support connection points, or this cast throws.
+        /// </summary>
+        public _dispReferencesEvents_EventProvider(object param0) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
+        }
+        
+        public void Dispose() {
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+    
+    /// <summary>
+    /// Sink object that COM calls back. ClassInterfaceType.None exposes only the event interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    internal sealed class _dispCommandBarControlEvents_SinkHelper : _dispCommandBarControlEvents {
+        
+        public _dispCommandBarControlEvents_ClickEventHandler m_ClickDelegate;
+        
+        /// <summary>
+        /// Stays 0 until Advise assigns the cookie.
+        /// </summary>
+        public int m_dwCookie;
+        
+        /// <summary>
+        /// Forwards the click, including the by-ref flags, only when a handler is set.
+        /// </summary>
+        public void Click(object param0, ref bool param1, ref bool param2) {
+            if ((this.m_ClickDelegate != null)) {
+                this.m_ClickDelegate(param0, ref param1, ref param2);
+            }
+        }
+        
+        internal _dispCommandBarControlEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_ClickDelegate = null;
+        }
+    }
+    
+    /// <summary>
+    /// Connects Click handlers to the command bar control's event source. It uses the same advise
+    /// and release rules as the references provider.
+    /// </summary>
+    internal sealed class _dispCommandBarControlEvents_EventProvider : _dispCommandBarControlEvents_Event, System.IDisposable {
+        
+        private System.Runtime.InteropServices.UCOMIConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;
+        
+        /// <summary>
+        /// The GUID bytes name the event interface whose connection point is looked up.
+        /// </summary>
+        private void Init() {
+            System.Runtime.InteropServices.UCOMIConnectionPoint tmp;
+            tmp = null;
+            System.Guid g;
+            g = new System.Guid(new byte[] {
+                        49,
+                        225,
+                        2,
+                        0,
+                        0,
+                        0,
+                        0,
+                        0,
+                        192,
+                        0,
+                        0,
+                        0,
+                        0,
+                        0,
+                        0,
+                        70});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        /// <summary>
+        /// Sets up the connection point on first use. Each handler then gets its own sink and
+        /// cookie.
+        /// </summary>
+        public void add_Click(_dispCommandBarControlEvents_ClickEventHandler param0) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _dispCommandBarControlEvents_SinkHelper tmp;
+                tmp = new _dispCommandBarControlEvents_SinkHelper();
+                int tmp0;
+                tmp0 = 0;
+                this.m_ConnectionPoint.Advise(tmp, out tmp0);
+                tmp.m_dwCookie = tmp0;
+                tmp.m_ClickDelegate = param0;
+                this.m_aEventSinkHelpers.Add(tmp);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// Unadvises the first matching sink. The connection point is released only when it was the
+        /// last one registered.
+        /// </summary>
+        public void remove_Click(_dispCommandBarControlEvents_ClickEventHandler param0) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                int tmp;
+                tmp = this.m_aEventSinkHelpers.Count;
+                int tmp0;
+                tmp0 = 0;
+                if ((0 < tmp)) {
+                    do  {
+                        _dispCommandBarControlEvents_SinkHelper tmp1;
+                        tmp1 = ((_dispCommandBarControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
+                        if (((tmp1.m_ClickDelegate != null) 
+                                    && ((tmp1.m_ClickDelegate.Equals(param0) ? 1 : 0) != 0))) {
+                            this.m_aEventSinkHelpers.RemoveAt(tmp0);
+                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                            if ((1 < tmp)) {
+                                break;
+                            }
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
+                        }
+                        tmp0 = (tmp0 + 1);
+                    }
+                    while ((tmp0 < tmp));
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        public _dispCommandBarControlEvents_EventProvider(object param0) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
+        }
+        
+        public void Dispose() {
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

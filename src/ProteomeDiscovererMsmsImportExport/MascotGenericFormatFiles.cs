@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+namespace ProteomeDiscovererMsmsImportExport
+{
+    /// <summary>
+    /// Caches one parsed header reader per MGF name, so each file is asked for and parsed at most
+    /// once per import.
+    /// </summary>
+    internal class MascotGenericFormatFiles
+    {
+        private readonly IAskForMgfFile mgfFilePath;
+        private readonly Dictionary<string, MascotGenericFormatHeaderReader> readers = new Dictionary<string, MascotGenericFormatHeaderReader>();
+
+        public MascotGenericFormatFiles(IAskForMgfFile mgfFilePath) { this.mgfFilePath = mgfFilePath; }
+
+        public MascotGenericFormatHeaderReader File(string mgfFileName)
+        {
+            MascotGenericFormatHeaderReader result;
+            // A null result is cached too, so the same name is not asked for again.
+            if (!readers.TryGetValue(mgfFileName, out result))
+            {
+                result = MascotGenericFormatHeaderReader.Parse(mgfFilePath.Open(mgfFileName));
+                readers.Add(mgfFileName, result);
+            }
+
+            return result;
+        }
+    }
+}
