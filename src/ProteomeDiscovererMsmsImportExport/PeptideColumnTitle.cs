@@ -1,20 +1,24 @@
 namespace ProteomeDiscovererMsmsImportExport
 {
     /// <summary>
-    /// Every member is passed to the header reader, so an added member is searched for in each
-    /// table.
+    /// The column titles for peptides from a .pdMsms file. Every member is passed to the header
+    /// reader, so an added member is searched for in each table.
     /// </summary>
-    enum PeptideColumnTitle
+    internal enum PeptideColumnTitle
     {
-        [StringValue("Annotated Sequence")]
+        /// <summary>
+        /// The StringValue text must match the export column titles character for character,
+        /// including units and symbols such as "ΔM [ppm]".
+        /// </summary>
+        [StringValue("Sequence")]
         Sequence,
         [StringValue("XCorr")]
         XCorr,
-        [StringValue("Ion Score")]
+        [StringValue("IonScore")]
         IonScore,
         [StringValue("Charge")]
         Charge,
-        [StringValue("mz [Da]")]
+        [StringValue("m/z [Da]")]
         MassOverCharge,
         /// <summary>
         /// Looked up among the headers but not read by PeptideTableHeaders.
@@ -31,11 +35,11 @@ namespace ProteomeDiscovererMsmsImportExport
         /// Treated as the singly protonated mass and converted to m/z only when the m/z column is
         /// absent.
         /// </summary>
-        [StringValue("mass [Da]")]
+        [StringValue("MH+ [Da]")]
         MassPlusHydrogen,
         [StringValue("RT [min]")]
         RetentionTime,
-        [StringValue("Delta M [ppm]")]
+        [StringValue("ΔM [ppm]")]
         DeltaMassPartsPerMillion
     }
 }

@@ -135,6 +135,37 @@ namespace Microsoft.Office.Core {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
         }
         
+        /// <summary>
+        /// Unadvises every sink still registered and releases the connection point, as removing
+        /// the last handler does.
+        /// </summary>
+        private void Finalize() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int tmp;
+                    tmp = this.m_aEventSinkHelpers.Count;
+                    int tmp0;
+                    tmp0 = 0;
+                    if ((0 < tmp)) {
+                        do  {
+                            _CommandBarButtonEvents_SinkHelper tmp1;
+                            tmp1 = ((_CommandBarButtonEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
+                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                            tmp0 = (tmp0 + 1);
+                        }
+                        while ((tmp0 < tmp));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         public void Dispose() {
             this.Finalize();
             System.GC.SuppressFinalize(this);

@@ -178,9 +178,75 @@ namespace Microsoft.Vbe.Interop {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
         }
         
+        /// <summary>
+        /// Unadvises every sink still registered and releases the connection point, as removing
+        /// the last handler does.
+        /// </summary>
+        private void Finalize() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int tmp;
+                    tmp = this.m_aEventSinkHelpers.Count;
+                    int tmp0;
+                    tmp0 = 0;
+                    if ((0 < tmp)) {
+                        do  {
+                            _dispReferencesEvents_SinkHelper tmp1;
+                            tmp1 = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
+                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                            tmp0 = (tmp0 + 1);
+                        }
+                        while ((tmp0 < tmp));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         public void Dispose() {
             this.Finalize();
             System.GC.SuppressFinalize(this);
+        }
+    }
+    
+    /// <summary>
+    /// Sink object that COM calls back for added and removed references. Each call is forwarded
+    /// only when its handler is set.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    internal sealed class _dispReferencesEvents_SinkHelper : _dispReferencesEvents {
+        
+        public _dispReferencesEvents_ItemAddedEventHandler m_ItemAddedDelegate;
+        
+        public _dispReferencesEvents_ItemRemovedEventHandler m_ItemRemovedDelegate;
+        
+        /// <summary>
+        /// Stays 0 until Advise assigns the cookie.
+        /// </summary>
+        public int m_dwCookie;
+        
+        public void ItemAdded(Reference param0) {
+            if ((this.m_ItemAddedDelegate != null)) {
+                this.m_ItemAddedDelegate(param0);
+            }
+        }
+        
+        public void ItemRemoved(Reference param0) {
+            if ((this.m_ItemRemovedDelegate != null)) {
+                this.m_ItemRemovedDelegate(param0);
+            }
+        }
+        
+        internal _dispReferencesEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_ItemAddedDelegate = null;
+            this.m_ItemRemovedDelegate = null;
         }
     }
     
@@ -315,6 +381,37 @@ namespace Microsoft.Vbe.Interop {
         
         public _dispCommandBarControlEvents_EventProvider(object param0) {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
+        }
+        
+        /// <summary>
+        /// Unadvises every sink still registered and releases the connection point, as removing
+        /// the last handler does.
+        /// </summary>
+        private void Finalize() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int tmp;
+                    tmp = this.m_aEventSinkHelpers.Count;
+                    int tmp0;
+                    tmp0 = 0;
+                    if ((0 < tmp)) {
+                        do  {
+                            _dispCommandBarControlEvents_SinkHelper tmp1;
+                            tmp1 = ((_dispCommandBarControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
+                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                            tmp0 = (tmp0 + 1);
+                        }
+                        while ((tmp0 < tmp));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
         }
         
         public void Dispose() {
