@@ -33,8 +33,8 @@ namespace ProteomeDiscovererMsmsImportExport.Tests
 
             Assert.Equal(new[] { "LVNELTEFAK", "DMCTVATLR", "LSSPATLNSR", "LVNELTEFAK" }, hits.Select(h => h["peptideSequence"]));
             var hit = hits[1];
-            Assert.Equal(new[] { "proteinAccession", "proteinDescription", "proteinMass", "peptideSequence", "peptideMass", "modifications", "proteinScore", "queryTitle", "z", "exactRunName" },
-                         hit.Keys);
+            Assert.Equal(new[] { "exactRunName", "modifications", "peptideMass", "peptideSequence", "proteinAccession", "proteinDescription", "proteinMass", "proteinScore", "queryTitle", "z" },
+                         hit.Keys.OrderBy(k => k, StringComparer.Ordinal));
             Assert.Equal("P02769", hit["proteinAccession"]);
             Assert.Equal("Serum albumin", hit["proteinDescription"]);
             Assert.Equal(69300, (double)hit["proteinMass"], 6);
