@@ -100,7 +100,7 @@ namespace Microsoft.Office.Core {
             System.Threading.Monitor.Enter(this);
             try {
                 int tmp;
-                tmp = this.m_aEventSinkHelpers.Count;
+                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int tmp0;
                 tmp0 = 0;
                 if ((0 < tmp)) {

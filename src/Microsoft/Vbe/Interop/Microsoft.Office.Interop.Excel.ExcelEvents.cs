@@ -80,10 +80,10 @@ namespace Microsoft.Vbe.Interop {
             System.Threading.Monitor.Enter(this);
             try {
                 int tmp;
-                tmp = this.m_aEventSinkHelpers.Count;
+                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int tmp0;
                 tmp0 = 0;
-                // An empty list means nothing to remove.
+                // A list not yet set up, or empty, means nothing to remove.
                 if ((0 < tmp)) {
                     do  {
                         _dispReferencesEvents_SinkHelper tmp1;
@@ -143,7 +143,7 @@ namespace Microsoft.Vbe.Interop {
             System.Threading.Monitor.Enter(this);
             try {
                 int tmp;
-                tmp = this.m_aEventSinkHelpers.Count;
+                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int tmp0;
                 tmp0 = 0;
                 if ((0 < tmp)) {
@@ -351,7 +351,7 @@ namespace Microsoft.Vbe.Interop {
             System.Threading.Monitor.Enter(this);
             try {
                 int tmp;
-                tmp = this.m_aEventSinkHelpers.Count;
+                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int tmp0;
                 tmp0 = 0;
                 if ((0 < tmp)) {
