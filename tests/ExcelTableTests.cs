@@ -1,14 +1,33 @@
 using System;
+using System.Linq;
 using ExcelTableReader;
 using Xunit;
 
 namespace ProteomeDiscovererMsmsImportExport.Tests
 {
     /// <summary>
-    /// Header lookup and typed cell reads of one worksheet row.
+    /// Rows of a worksheet, header lookup and typed cell reads of one worksheet row.
     /// </summary>
     public class ExcelTableTests
     {
+        [Fact]
+        public void ExcelReader_OneColumn_ReadsTheSingleCellOfEachRow()
+        {
+            using (var reader = new ExcelReader("Data/TwoProteins.xlsx", 1, 1, r => r.IsEmpty()))
+            {
+                Assert.Equal(new[] { "Accession", "P02769" }, reader.Select(r => r.ReadString(new ExcelTableColumn(0))));
+            }
+        }
+
+        [Fact]
+        public void ExcelReader_MissingWorksheet_QuitsTheApplicationItStarted()
+        {
+            var open = ExcelReader.OpenExcelApplicationsCount;
+
+            Assert.ThrowsAny<Exception>(() => new ExcelReader("Data/TwoProteins.xlsx", 2, 52, r => r.IsEmpty()));
+            Assert.Equal(open, ExcelReader.OpenExcelApplicationsCount);
+        }
+
         [Fact]
         public void ReadColumnHeaders_FindsTitlesAndRejectsDuplicatesAndMissingOnes()
         {

@@ -54,10 +54,20 @@ namespace ExcelTableReader
 				Dispose();
 				throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, Properties.Resources.CouldNotOpenFileFormat, Path.GetFileName(fileName), exception.Message), exception);
 			}
-			var sheets = workbook.Worksheets;
-			// The worksheet index is passed straight to the Worksheets collection, which counts
-			// from 1.
-			worksheet = (Worksheet)sheets[worksheetIndex];
+			try
+			{
+				var sheets = workbook.Worksheets;
+				// The worksheet index is passed straight to the Worksheets collection, which counts
+				// from 1.
+				worksheet = (Worksheet)sheets[worksheetIndex];
+			}
+			catch
+			{
+				// A missing worksheet closes the workbook and quits the application, as a failed
+				// open does.
+				Dispose();
+				throw;
+			}
 		}
 
 		public static int OpenExcelApplicationsCount

@@ -17,8 +17,14 @@ namespace ExcelTableReader
 			var firstCell = CellNumber(1, index);
 			var lastCell = CellNumber(columnCount, index);
 			var range = worksheet.Range[firstCell, lastCell];
-			// A multi-cell range returns a two-dimensional array that starts at index 1.
-			var entries = (Array)(range.get_Value(XlRangeValueDataType.xlRangeValueDefault));
+			var value = range.get_Value(XlRangeValueDataType.xlRangeValueDefault);
+			// A multi-cell range returns a two-dimensional array that starts at index 1; a single
+			// cell returns its value alone.
+			var entries = value as Array;
+			if(entries == null)
+			{
+				return new ExcelTableRow(new[] { value }, index);
+			}
 			var row = new object[entries.GetLength(1)];
 			for(int i = 0; i < row.Length; i++)
 			{
@@ -61,7 +67,7 @@ namespace ExcelTableReader
 		/// </summary>
 		static string ToColumnLetter(int column)
 		{
-			if(column > 26)
+			if(column > 25)
 			{
 				throw new ArgumentException(Resources.ColumnMustNotBeMoreThan26, "column");
 			}

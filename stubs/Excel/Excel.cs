@@ -179,10 +179,12 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// A two-dimensional array of the cells, rows first, whose bounds start at 1: numbers as
-        /// double, text as string, blank cells as null.
+        /// double, text as string, blank cells as null. A single cell gives its value alone, as
+        /// Excel does.
         /// </summary>
         public object get_Value(XlRangeValueDataType RangeValueDataType)
         {
+            if (firstRow == lastRow && firstColumn == lastColumn) return worksheet.Cell(firstRow, firstColumn);
             var rowCount = lastRow - firstRow + 1;
             var columnCount = lastColumn - firstColumn + 1;
             var values = Array.CreateInstance(typeof(object), new[] { rowCount, columnCount }, new[] { 1, 1 });
