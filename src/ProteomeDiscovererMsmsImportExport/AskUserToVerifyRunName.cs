@@ -18,13 +18,15 @@ namespace ProteomeDiscovererMsmsImportExport
             // Once the user picks yes to all, later files are accepted without showing the form
             // again.
             if (yesToAll) return true;
-            var form = new VerifyRunNameForm {AskYesToAll = askYesToAll};
-            form.FileNames(excelFileName.Name, runName);
-            form.ShowDialog();
-            // Any later answer other than yes to all clears the flag, since it is overwritten on
-            // every dialog.
-            yesToAll = form.AnswerIsYesToAll;
-            return form.DialogResult == DialogResult.Yes;
+            using (var form = new VerifyRunNameForm {AskYesToAll = askYesToAll})
+            {
+                form.FileNames(excelFileName.Name, runName);
+                form.ShowDialog();
+                // Any later answer other than yes to all clears the flag, since it is overwritten on
+                // every dialog.
+                yesToAll = form.AnswerIsYesToAll;
+                return form.DialogResult == DialogResult.Yes;
+            }
         }
     }
 }
