@@ -20,8 +20,8 @@ namespace ProteomeDiscovererMsmsImportExport
         /// <summary>
         /// The workbook's file name without its extension: "Sample01.xlsx" gives "Sample01".
         /// </summary>
-        public string DeafultRunName { get { return Path.GetFileNameWithoutExtension(excelFile.Name); } }
+        public string DefaultRunName { get { return Path.GetFileNameWithoutExtension(excelFile.Name); } }
 
-        public bool AskUserIfDefaultIsCorrect() { return verifyRunName.IsNameCorrect(DeafultRunName, excelFile); }
+        public bool AskUserIfDefaultIsCorrect() { return verifyRunName.IsNameCorrect(DefaultRunName, excelFile); }
     }
 }
