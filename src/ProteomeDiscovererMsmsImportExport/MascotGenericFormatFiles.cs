@@ -8,10 +8,10 @@ namespace ProteomeDiscovererMsmsImportExport
     /// </summary>
     internal class MascotGenericFormatFiles
     {
-        private readonly IAskForMgfFile mgfFilePath;
+        private readonly IAskForMgfFile askForMgfFile;
         private readonly Dictionary<string, MascotGenericFormatHeaderReader> readers = new Dictionary<string, MascotGenericFormatHeaderReader>();
 
-        public MascotGenericFormatFiles(IAskForMgfFile mgfFilePath) { this.mgfFilePath = mgfFilePath; }
+        public MascotGenericFormatFiles(IAskForMgfFile askForMgfFile) { this.askForMgfFile = askForMgfFile; }
 
         public MascotGenericFormatHeaderReader File(string mgfFileName)
         {
@@ -19,7 +19,7 @@ namespace ProteomeDiscovererMsmsImportExport
             // A null result is cached too, so the same name is not asked for again.
             if (!readers.TryGetValue(mgfFileName, out result))
             {
-                result = MascotGenericFormatHeaderReader.Parse(mgfFilePath.Open(mgfFileName));
+                result = MascotGenericFormatHeaderReader.Parse(askForMgfFile.Open(mgfFileName));
                 readers.Add(mgfFileName, result);
             }
 

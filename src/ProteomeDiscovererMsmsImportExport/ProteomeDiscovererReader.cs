@@ -21,7 +21,7 @@ namespace ProteomeDiscovererMsmsImportExport
         private readonly ChooseRunFileName chooseFileRunName;
 
         public static IEnumerable<PeptideSearchHit> ReadExcelFile(FileSystemInfo excelFile, IAskUserToVerifyRunName verifyRunName,
-            IAskForMgfFile mgfFilePath)
+            IAskForMgfFile askForMgfFile)
         {
             using (new Englishizer())
                 using (var reader = new ExcelReader(excelFile.FullName, 1, 52,
@@ -29,7 +29,7 @@ namespace ProteomeDiscovererMsmsImportExport
                 {
                     var importer = new ProteomeDiscovererReader(reader, verifyRunName, excelFile);
                     // All rows are read here, before the Excel reader is disposed.
-                    return importer.ReadHits(mgfFilePath).ToList();
+                    return importer.ReadHits(askForMgfFile).ToList();
                 }
         }
 
@@ -64,11 +64,11 @@ namespace ProteomeDiscovererMsmsImportExport
                                           massInKiloDa > 0 ? massInKiloDa*1000.0 : -1);
         }
 
-        public IEnumerable<PeptideSearchHit> ReadHits(IAskForMgfFile mgfFilePath)
+        public IEnumerable<PeptideSearchHit> ReadHits(IAskForMgfFile askForMgfFile)
         {
             try
             {
-                var mgfFiles = new MascotGenericFormatFiles(mgfFilePath);
+                var mgfFiles = new MascotGenericFormatFiles(askForMgfFile);
                 var hits = new List<PeptideSearchHit>();
                 ProteinInformation protein = null;
                 PeptideTableHeaders peptideSearchResultColumns = null;
