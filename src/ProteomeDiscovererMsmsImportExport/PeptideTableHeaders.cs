@@ -62,7 +62,7 @@ namespace ProteomeDiscovererMsmsImportExport
             try
             {
                 var sequence = row.ReadRequiredString(sequenceColumn).ToUpper(CultureInfo.InvariantCulture);
-                var mascotScore = row.ReadDouble(scoreColumn);
+                var score = row.ReadDouble(scoreColumn);
                 // Charge and scan are truncated toward zero by the int cast, so 2.9 becomes 2.
                 var charge = (int)row.ReadRequiredDouble(chargeColumn);
                 var mz = ReadMz(row, charge);
@@ -76,7 +76,7 @@ namespace ProteomeDiscovererMsmsImportExport
                 var runName = RunName(row, mz, charge, scanNumber);
                 if(runName == null) throw new SkippedPeptideException("Cannot identify correct run");
 
-                return new TitledPeptideSearchHit(protein, new PeptideInformation(sequence, modifications, molecularMass), mascotScore,
+                return new TitledPeptideSearchHit(protein, new PeptideInformation(sequence, modifications, molecularMass), score,
                     runName, charge, scanNumber);
             }
             catch (ExcelTableValueMissingException exception)
