@@ -137,7 +137,7 @@ namespace ProteomeDiscovererMsmsImportExport
                 -1 : CalculatedMass(new MassCharge(mz, charge), deltaMass);
         }
 
-        private IEnumerable<PeptideModification> ReadModifications(ExcelTableRow row, MsmsImportExport.PeptideInformation unmodified)
+        private IEnumerable<PeptideModification> ReadModifications(ExcelTableRow row, PeptideInformation unmodified)
         {
             var allModifications = row.ReadString(modificationColumn, string.Empty);
             const char modificationSeparator = ' ';
