@@ -71,8 +71,7 @@ namespace ExcelTableReader
 			{
 				throw new ArgumentException(Resources.ColumnMustNotBeMoreThan26, "column");
 			}
-			var letter = Char.ConvertFromUtf32('A' + column);
-			return letter;
+			return Char.ConvertFromUtf32('A' + column);
 		}
 	}
 }

@@ -115,8 +115,7 @@ namespace ProteomeDiscovererMsmsImportExport
         private bool CurrentRowIsAnotherPeptideHeaderRow(PeptideTableHeaders peptideColumns)
         {
             var peptideSequence = reader.Current.Read<object>(peptideColumns.SequenceColumn);
-            var isPeptideSearchResultHeaderRow = peptideSequence != null && peptideSequence.ToString() == "Sequence";
-            return isPeptideSearchResultHeaderRow;
+            return peptideSequence != null && peptideSequence.ToString() == "Sequence";
         }
     }
 }
