@@ -17,9 +17,9 @@ namespace Microsoft.Office.Core {
         /// <summary>
         /// Forwards the button and the by-ref flag only when a handler is set.
         /// </summary>
-        public void Click(CommandBarButton param0, ref bool param1) {
+        public void Click(CommandBarButton ctrl, ref bool cancelDefault) {
             if ((this.m_ClickDelegate != null)) {
-                this.m_ClickDelegate(param0, ref param1);
+                this.m_ClickDelegate(ctrl, ref cancelDefault);
             }
         }
         
@@ -44,8 +44,8 @@ namespace Microsoft.Office.Core {
         /// The GUID bytes name the button event interface and must not change.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmp;
-            tmp = null;
+            System.Runtime.InteropServices.UCOMIConnectionPoint connectionPoint;
+            connectionPoint = null;
             System.Guid g;
             g = new System.Guid(new byte[] {
                         81,
@@ -64,8 +64,8 @@ namespace Microsoft.Office.Core {
                         0,
                         0,
                         70});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -73,20 +73,20 @@ namespace Microsoft.Office.Core {
         /// Locks this instance. It sets up the connection point on first use and keeps each sink
         /// with its cookie.
         /// </summary>
-        public void add_Click(_CommandBarButtonEvents_ClickEventHandler param0) {
+        public void add_Click(_CommandBarButtonEvents_ClickEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _CommandBarButtonEvents_SinkHelper tmp;
-                tmp = new _CommandBarButtonEvents_SinkHelper();
-                int tmp0;
-                tmp0 = 0;
-                this.m_ConnectionPoint.Advise(tmp, out tmp0);
-                tmp.m_dwCookie = tmp0;
-                tmp.m_ClickDelegate = param0;
-                this.m_aEventSinkHelpers.Add(tmp);
+                _CommandBarButtonEvents_SinkHelper sink;
+                sink = new _CommandBarButtonEvents_SinkHelper();
+                int cookie;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(sink, out cookie);
+                sink.m_dwCookie = cookie;
+                sink.m_ClickDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sink);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -96,23 +96,23 @@ namespace Microsoft.Office.Core {
         /// <summary>
         /// Removes and unadvises the first sink whose delegate equals the handler.
         /// </summary>
-        public void remove_Click(_CommandBarButtonEvents_ClickEventHandler param0) {
+        public void remove_Click(_CommandBarButtonEvents_ClickEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int tmp;
-                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
-                int tmp0;
-                tmp0 = 0;
-                if ((0 < tmp)) {
+                int count;
+                count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
+                int index;
+                index = 0;
+                if ((0 < count)) {
                     do  {
-                        _CommandBarButtonEvents_SinkHelper tmp1;
-                        tmp1 = ((_CommandBarButtonEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
-                        if (((tmp1.m_ClickDelegate != null) 
-                                    && ((tmp1.m_ClickDelegate.Equals(param0) ? 1 : 0) != 0))) {
-                            this.m_aEventSinkHelpers.RemoveAt(tmp0);
-                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                        _CommandBarButtonEvents_SinkHelper sink;
+                        sink = ((_CommandBarButtonEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((sink.m_ClickDelegate != null) 
+                                    && ((sink.m_ClickDelegate.Equals(handler) ? 1 : 0) != 0))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                             // The connection point stays while other handlers were registered.
-                            if ((1 < tmp)) {
+                            if ((1 < count)) {
                                 break;
                             }
                             // The last handler is gone, so the connection point is released and
@@ -121,9 +121,9 @@ namespace Microsoft.Office.Core {
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
-                        tmp0 = (tmp0 + 1);
+                        index = (index + 1);
                     }
-                    while ((tmp0 < tmp));
+                    while ((index < count));
                 }
             }
             finally {
@@ -131,8 +131,8 @@ namespace Microsoft.Office.Core {
             }
         }
         
-        public _CommandBarButtonEvents_EventProvider(object param0) {
-            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
+        public _CommandBarButtonEvents_EventProvider(object eventSource) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(eventSource));
         }
         
         /// <summary>
@@ -143,18 +143,18 @@ namespace Microsoft.Office.Core {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint != null)) {
-                    int tmp;
-                    tmp = this.m_aEventSinkHelpers.Count;
-                    int tmp0;
-                    tmp0 = 0;
-                    if ((0 < tmp)) {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    int index;
+                    index = 0;
+                    if ((0 < count)) {
                         do  {
-                            _CommandBarButtonEvents_SinkHelper tmp1;
-                            tmp1 = ((_CommandBarButtonEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
-                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
-                            tmp0 = (tmp0 + 1);
+                            _CommandBarButtonEvents_SinkHelper sink;
+                            sink = ((_CommandBarButtonEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                            index = (index + 1);
                         }
-                        while ((tmp0 < tmp));
+                        while ((index < count));
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;

@@ -18,8 +18,8 @@ namespace Microsoft.Vbe.Interop {
         /// and must not change.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmp;
-            tmp = null;
+            System.Runtime.InteropServices.UCOMIConnectionPoint connectionPoint;
+            connectionPoint = null;
             System.Guid g;
             g = new System.Guid(new byte[] {
                         24,
@@ -38,8 +38,8 @@ namespace Microsoft.Vbe.Interop {
                         0,
                         0,
                         70});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(connectionPoint));
             // A fresh list is started whenever the connection point is set up again.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -48,7 +48,7 @@ namespace Microsoft.Vbe.Interop {
         /// Every add and remove locks this instance, so the sink list and connection point change
         /// together.
         /// </summary>
-        public void add_ItemRemoved(_dispReferencesEvents_ItemRemovedEventHandler param0) {
+        public void add_ItemRemoved(_dispReferencesEvents_ItemRemovedEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
                 // The connection point is created lazily on the first add and again after the last
@@ -56,16 +56,16 @@ namespace Microsoft.Vbe.Interop {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _dispReferencesEvents_SinkHelper tmp;
-                tmp = new _dispReferencesEvents_SinkHelper();
-                int tmp0;
-                tmp0 = 0;
+                _dispReferencesEvents_SinkHelper sink;
+                sink = new _dispReferencesEvents_SinkHelper();
+                int cookie;
+                cookie = 0;
                 // Advise returns the cookie that Unadvise later needs. It is kept on the sink so
                 // the remove method can find it.
-                this.m_ConnectionPoint.Advise(tmp, out tmp0);
-                tmp.m_dwCookie = tmp0;
-                tmp.m_ItemRemovedDelegate = param0;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(sink, out cookie);
+                sink.m_dwCookie = cookie;
+                sink.m_ItemRemovedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sink);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -76,25 +76,25 @@ namespace Microsoft.Vbe.Interop {
         /// Removes the first sink whose delegate equals the handler. Nothing happens if none
         /// matches.
         /// </summary>
-        public void remove_ItemRemoved(_dispReferencesEvents_ItemRemovedEventHandler param0) {
+        public void remove_ItemRemoved(_dispReferencesEvents_ItemRemovedEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int tmp;
-                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
-                int tmp0;
-                tmp0 = 0;
+                int count;
+                count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
+                int index;
+                index = 0;
                 // A list not yet set up, or empty, means nothing to remove.
-                if ((0 < tmp)) {
+                if ((0 < count)) {
                     do  {
-                        _dispReferencesEvents_SinkHelper tmp1;
-                        tmp1 = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
-                        if (((tmp1.m_ItemRemovedDelegate != null) 
-                                    && ((tmp1.m_ItemRemovedDelegate.Equals(param0) ? 1 : 0) != 0))) {
-                            this.m_aEventSinkHelpers.RemoveAt(tmp0);
-                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
+                        _dispReferencesEvents_SinkHelper sink;
+                        sink = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((sink.m_ItemRemovedDelegate != null) 
+                                    && ((sink.m_ItemRemovedDelegate.Equals(handler) ? 1 : 0) != 0))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                             // While other handlers were registered, the connection point stays
                             // open.
-                            if ((1 < tmp)) {
+                            if ((1 < count)) {
                                 break;
                             }
                             // For the last handler, the connection point is released and cleared,
@@ -103,9 +103,9 @@ namespace Microsoft.Vbe.Interop {
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
-                        tmp0 = (tmp0 + 1);
+                        index = (index + 1);
                     }
-                    while ((tmp0 < tmp));
+                    while ((index < count));
                 }
             }
             finally {
@@ -116,20 +116,20 @@ namespace Microsoft.Vbe.Interop {
         /// <summary>
         /// Same pattern as add_ItemRemoved, storing the handler in the ItemAdded slot.
         /// </summary>
-        public void add_ItemAdded(_dispReferencesEvents_ItemAddedEventHandler param0) {
+        public void add_ItemAdded(_dispReferencesEvents_ItemAddedEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _dispReferencesEvents_SinkHelper tmp;
-                tmp = new _dispReferencesEvents_SinkHelper();
-                int tmp0;
-                tmp0 = 0;
-                this.m_ConnectionPoint.Advise(tmp, out tmp0);
-                tmp.m_dwCookie = tmp0;
-                tmp.m_ItemAddedDelegate = param0;
-                this.m_aEventSinkHelpers.Add(tmp);
+                _dispReferencesEvents_SinkHelper sink;
+                sink = new _dispReferencesEvents_SinkHelper();
+                int cookie;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(sink, out cookie);
+                sink.m_dwCookie = cookie;
+                sink.m_ItemAddedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sink);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -139,31 +139,31 @@ namespace Microsoft.Vbe.Interop {
         /// <summary>
         /// Same matching and release rules as remove_ItemRemoved.
         /// </summary>
-        public void remove_ItemAdded(_dispReferencesEvents_ItemAddedEventHandler param0) {
+        public void remove_ItemAdded(_dispReferencesEvents_ItemAddedEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int tmp;
-                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
-                int tmp0;
-                tmp0 = 0;
-                if ((0 < tmp)) {
+                int count;
+                count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
+                int index;
+                index = 0;
+                if ((0 < count)) {
                     do  {
-                        _dispReferencesEvents_SinkHelper tmp1;
-                        tmp1 = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
-                        if (((tmp1.m_ItemAddedDelegate != null) 
-                                    && ((tmp1.m_ItemAddedDelegate.Equals(param0) ? 1 : 0) != 0))) {
-                            this.m_aEventSinkHelpers.RemoveAt(tmp0);
-                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
-                            if ((1 < tmp)) {
+                        _dispReferencesEvents_SinkHelper sink;
+                        sink = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((sink.m_ItemAddedDelegate != null) 
+                                    && ((sink.m_ItemAddedDelegate.Equals(handler) ? 1 : 0) != 0))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                            if ((1 < count)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
-                        tmp0 = (tmp0 + 1);
+                        index = (index + 1);
                     }
-                    while ((tmp0 < tmp));
+                    while ((index < count));
                 }
             }
             finally {
@@ -174,8 +174,8 @@ namespace Microsoft.Vbe.Interop {
         /// <summary>
         /// The event source object must support connection points, or this cast throws.
         /// </summary>
-        public _dispReferencesEvents_EventProvider(object param0) {
-            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
+        public _dispReferencesEvents_EventProvider(object eventSource) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(eventSource));
         }
         
         /// <summary>
@@ -186,18 +186,18 @@ namespace Microsoft.Vbe.Interop {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint != null)) {
-                    int tmp;
-                    tmp = this.m_aEventSinkHelpers.Count;
-                    int tmp0;
-                    tmp0 = 0;
-                    if ((0 < tmp)) {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    int index;
+                    index = 0;
+                    if ((0 < count)) {
                         do  {
-                            _dispReferencesEvents_SinkHelper tmp1;
-                            tmp1 = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
-                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
-                            tmp0 = (tmp0 + 1);
+                            _dispReferencesEvents_SinkHelper sink;
+                            sink = ((_dispReferencesEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                            index = (index + 1);
                         }
-                        while ((tmp0 < tmp));
+                        while ((index < count));
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
@@ -231,15 +231,15 @@ namespace Microsoft.Vbe.Interop {
         /// </summary>
         public int m_dwCookie;
         
-        public void ItemAdded(Reference param0) {
+        public void ItemAdded(Reference reference) {
             if ((this.m_ItemAddedDelegate != null)) {
-                this.m_ItemAddedDelegate(param0);
+                this.m_ItemAddedDelegate(reference);
             }
         }
         
-        public void ItemRemoved(Reference param0) {
+        public void ItemRemoved(Reference reference) {
             if ((this.m_ItemRemovedDelegate != null)) {
-                this.m_ItemRemovedDelegate(param0);
+                this.m_ItemRemovedDelegate(reference);
             }
         }
         
@@ -266,9 +266,9 @@ namespace Microsoft.Vbe.Interop {
         /// <summary>
         /// Forwards the click, including the by-ref flags, only when a handler is set.
         /// </summary>
-        public void Click(object param0, ref bool param1, ref bool param2) {
+        public void Click(object commandBarControl, ref bool handled, ref bool cancelDefault) {
             if ((this.m_ClickDelegate != null)) {
-                this.m_ClickDelegate(param0, ref param1, ref param2);
+                this.m_ClickDelegate(commandBarControl, ref handled, ref cancelDefault);
             }
         }
         
@@ -294,8 +294,8 @@ namespace Microsoft.Vbe.Interop {
         /// The GUID bytes name the event interface whose connection point is looked up.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmp;
-            tmp = null;
+            System.Runtime.InteropServices.UCOMIConnectionPoint connectionPoint;
+            connectionPoint = null;
             System.Guid g;
             g = new System.Guid(new byte[] {
                         49,
@@ -314,8 +314,8 @@ namespace Microsoft.Vbe.Interop {
                         0,
                         0,
                         70});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -323,20 +323,20 @@ namespace Microsoft.Vbe.Interop {
         /// Sets up the connection point on first use. Each handler then gets its own sink and
         /// cookie.
         /// </summary>
-        public void add_Click(_dispCommandBarControlEvents_ClickEventHandler param0) {
+        public void add_Click(_dispCommandBarControlEvents_ClickEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _dispCommandBarControlEvents_SinkHelper tmp;
-                tmp = new _dispCommandBarControlEvents_SinkHelper();
-                int tmp0;
-                tmp0 = 0;
-                this.m_ConnectionPoint.Advise(tmp, out tmp0);
-                tmp.m_dwCookie = tmp0;
-                tmp.m_ClickDelegate = param0;
-                this.m_aEventSinkHelpers.Add(tmp);
+                _dispCommandBarControlEvents_SinkHelper sink;
+                sink = new _dispCommandBarControlEvents_SinkHelper();
+                int cookie;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(sink, out cookie);
+                sink.m_dwCookie = cookie;
+                sink.m_ClickDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sink);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -347,31 +347,31 @@ namespace Microsoft.Vbe.Interop {
         /// Unadvises the first matching sink. The connection point is released only when it was the
         /// last one registered.
         /// </summary>
-        public void remove_Click(_dispCommandBarControlEvents_ClickEventHandler param0) {
+        public void remove_Click(_dispCommandBarControlEvents_ClickEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
-                int tmp;
-                tmp = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
-                int tmp0;
-                tmp0 = 0;
-                if ((0 < tmp)) {
+                int count;
+                count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
+                int index;
+                index = 0;
+                if ((0 < count)) {
                     do  {
-                        _dispCommandBarControlEvents_SinkHelper tmp1;
-                        tmp1 = ((_dispCommandBarControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
-                        if (((tmp1.m_ClickDelegate != null) 
-                                    && ((tmp1.m_ClickDelegate.Equals(param0) ? 1 : 0) != 0))) {
-                            this.m_aEventSinkHelpers.RemoveAt(tmp0);
-                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
-                            if ((1 < tmp)) {
+                        _dispCommandBarControlEvents_SinkHelper sink;
+                        sink = ((_dispCommandBarControlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        if (((sink.m_ClickDelegate != null) 
+                                    && ((sink.m_ClickDelegate.Equals(handler) ? 1 : 0) != 0))) {
+                            this.m_aEventSinkHelpers.RemoveAt(index);
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                            if ((1 < count)) {
                                 break;
                             }
                             System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
-                        tmp0 = (tmp0 + 1);
+                        index = (index + 1);
                     }
-                    while ((tmp0 < tmp));
+                    while ((index < count));
                 }
             }
             finally {
@@ -379,8 +379,8 @@ namespace Microsoft.Vbe.Interop {
             }
         }
         
-        public _dispCommandBarControlEvents_EventProvider(object param0) {
-            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(param0));
+        public _dispCommandBarControlEvents_EventProvider(object eventSource) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(eventSource));
         }
         
         /// <summary>
@@ -391,18 +391,18 @@ namespace Microsoft.Vbe.Interop {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint != null)) {
-                    int tmp;
-                    tmp = this.m_aEventSinkHelpers.Count;
-                    int tmp0;
-                    tmp0 = 0;
-                    if ((0 < tmp)) {
+                    int count;
+                    count = this.m_aEventSinkHelpers.Count;
+                    int index;
+                    index = 0;
+                    if ((0 < count)) {
                         do  {
-                            _dispCommandBarControlEvents_SinkHelper tmp1;
-                            tmp1 = ((_dispCommandBarControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmp0]));
-                            this.m_ConnectionPoint.Unadvise(tmp1.m_dwCookie);
-                            tmp0 = (tmp0 + 1);
+                            _dispCommandBarControlEvents_SinkHelper sink;
+                            sink = ((_dispCommandBarControlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                            index = (index + 1);
                         }
-                        while ((tmp0 < tmp));
+                        while ((index < count));
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
