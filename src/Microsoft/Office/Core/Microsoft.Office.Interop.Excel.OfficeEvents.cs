@@ -65,7 +65,7 @@ namespace Microsoft.Office.Core {
                         0,
                         70});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

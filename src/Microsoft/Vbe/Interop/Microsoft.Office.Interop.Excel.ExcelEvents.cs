@@ -39,7 +39,7 @@ namespace Microsoft.Vbe.Interop {
                         0,
                         70});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             // A fresh list is started whenever the connection point is set up again.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -315,7 +315,7 @@ namespace Microsoft.Vbe.Interop {
                         0,
                         70});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
